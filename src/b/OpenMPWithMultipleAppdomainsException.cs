@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace b
+{
+	/// <summary>
+	/// Serializable with the protected constructor so the exception can cross app domain
+	/// boundaries.
+	/// </summary>
+	[Serializable]
+    internal class OpenMPWithMultipleAppdomainsException : Exception
+	{
+		protected OpenMPWithMultipleAppdomainsException(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		public OpenMPWithMultipleAppdomainsException()
+		{
+		}
+	}
+}
