@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-internal class InfoRef
+public class InfoRef
 {
 	public string Name;
 

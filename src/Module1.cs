@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
+using System.Xml.Serialization;
 using ElexEdit;
 using ProtonEngine;
 using ProtonEngine.IO;
@@ -9,22 +11,119 @@ using ProtonEngine.PTL;
 
 internal class Module1
 {
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
+	/// <summary>
+	/// All infos of the opened info stream, in file order.
+	/// </summary>
+	internal static List<InfoRef> Infos = new List<InfoRef>();
+
+	/// <summary>
+	/// The listed infos: an entry each, and at the same index the info it stands for.
+	/// </summary>
+	internal static List<InfoCacheEntry> InfoCache = new List<InfoCacheEntry>();
+
+	internal static List<InfoRef> CachedInfos = new List<InfoRef>();
+
+	/// <summary>
+	/// Template names by GUID, from templates.txt beside the info stream.
+	/// </summary>
+	internal static Dictionary<string, string> TemplateCache = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+	/// <summary>
+	/// The info stream is the XML that XmlSerializer writes for a list of InfoRef. A missing file
+	/// or one that isn't an info stream returns false and keeps what was loaded before.
+	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern bool LoadInfoStream();
+	internal static bool LoadInfoStream(string path)
+	{
+		List<InfoRef> infos = null;
+		if (!System.IO.File.Exists(path))
+		{
+			return false;
+		}
+		try
+		{
+			using (System.IO.FileStream file = System.IO.File.OpenRead(path))
+			{
+				infos = (List<InfoRef>)new XmlSerializer(typeof(List<InfoRef>)).Deserialize(file);
+			}
+		}
+		catch (InvalidOperationException)
+		{
+			return false;
+		}
+		Infos = infos;
+		// One template a line: its GUID in braces, a tab, its name.
+		TemplateCache.Clear();
+		string templates = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path)), "templates.txt");
+		if (System.IO.File.Exists(templates))
+		{
+			foreach (string line in System.IO.File.ReadAllLines(templates))
+			{
+				int tab = line.IndexOf('\t');
+				if (tab > 0)
+				{
+					TemplateCache[line.Substring(0, tab)] = line.Substring(tab + 1);
+				}
+			}
+		}
+		FilterByName("");
+		return true;
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void FilterByOwner(sbyte* owner);
+	internal static void SaveInfoStream(string path)
+	{
+		using (System.IO.FileStream file = System.IO.File.Create(path))
+		{
+			new XmlSerializer(typeof(List<InfoRef>)).Serialize(file, Infos);
+		}
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void FilterByQuest(sbyte* quest);
+	internal static void FilterByOwner(string owner)
+	{
+		FillInfoCache(owner, info => info.Owner);
+	}
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void FilterByName(sbyte* name);
+	internal static void FilterByQuest(string quest)
+	{
+		FillInfoCache(quest, info => info.Quest);
+	}
+
+	internal static void FilterByName(string name)
+	{
+		FillInfoCache(name, info => info.Name);
+	}
+
+	/// <summary>
+	/// Lists the infos whose field contains text, ignoring case; empty text lists every info and
+	/// a null field counts as empty.
+	/// </summary>
+	private static void FillInfoCache(string text, Func<InfoRef, string> field)
+	{
+		InfoCache.Clear();
+		CachedInfos.Clear();
+		foreach (InfoRef info in Infos)
+		{
+			if ((field(info) ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+			{
+				InfoCache.Add(new InfoCacheEntry { Name = info.Name, Quest = info.Quest, Owner = info.Owner });
+				CachedInfos.Add(info);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Copies text into buffer as single-byte characters, at most size - 1 of them, and ends it
+	/// with 0.
+	/// </summary>
+	internal unsafe static void SystemString(sbyte* buffer, string text, int size)
+	{
+		int length = MinInt(text.Length, size - 1);
+		for (int i = 0; i < length; i++)
+		{
+			buffer[i] = (sbyte)text[i];
+		}
+		buffer[length] = 0;
+	}
 
 	internal unsafe static void ReleaseBack(InfoCommandBack* e, Stream* stream)
 	{

@@ -642,7 +642,7 @@ namespace ElexEdit
 			}
 			else
 			{
-				if (ElexEdit.Module1.StringIsValid(CBInfoPerk.Text))
+				if (Module1.StringIsValid(CBInfoPerk.Text))
 				{
 					// Setting DialogResult only closes the modal dialog after this handler
 					// returns, so the assignments below still run before the caller reads the
@@ -661,7 +661,7 @@ namespace ElexEdit
 				InfoPerkData.Perk = CBInfoPerk.Text;
 				InfoPerkData.Perk = InfoPerkData.Perk.Insert(0, "gESkill_");
 
-				if (ElexEdit.Module1.StringIsValid(InfoPerkData.Perk))
+				if (Module1.StringIsValid(InfoPerkData.Perk))
 				{
 					this.DialogResult = System.Windows.Forms.DialogResult.OK;
 				}
