@@ -186,5 +186,20 @@ namespace ElexEdit.Tests
             Assert.Equal(new[] { "gESkill_Dexterity" }, Items(perks));
             form.Close();
         }
+
+        [Fact]
+        public void QuestsCreditsAndAboutOpenTheirWindows()
+        {
+            MainForm form = new MainForm(new string[0]);
+            string about = null;
+            UI.Answer<QuestForm>(quests => quests.Close());
+            UI.Menu(form, "MenuQuests");
+            UI.Answer<CreditBox>(credits => UI.Click(credits, "BNOK"));
+            UI.Menu(form, "MenuCredits");
+            UI.Answer<AboutBox>(box => { about = UI.Field<Label>(box, "AboutText").Text; UI.Click(box, "BNOK"); });
+            UI.Menu(form, "MenuAbout");
+            Assert.StartsWith("ElexEdit", about);
+            form.Close();
+        }
     }
 }
