@@ -2596,8 +2596,9 @@ namespace ElexEdit
             }
             else //enable again
             {
-                // Every control is re-enabled explicitly, because the mode check runs on each
-                // selection and a control disabled earlier stays disabled otherwise.
+                // Every combo is re-enabled explicitly, because the mode check runs on each
+                // selection and a control disabled earlier stays disabled otherwise. The boxes
+                // keep the ReadOnly value that the case set, so template boxes stay read-only.
                 Combo01.Enabled = true;
                 Combo02.Enabled = true;
                 Combo03.Enabled = true;
@@ -2618,27 +2619,6 @@ namespace ElexEdit
                 Combo18.Enabled = true;
                 Combo19.Enabled = true;
                 Combo20.Enabled = true;
-
-                MTB01.ReadOnly = false;
-                MTB02.ReadOnly = false;
-                MTB03.ReadOnly = false;
-                MTB04.ReadOnly = false;
-                MTB05.ReadOnly = false;
-                MTB06.ReadOnly = false;
-                MTB07.ReadOnly = false;
-                MTB08.ReadOnly = false;
-                MTB09.ReadOnly = false;
-                MTB10.ReadOnly = false;
-                MTB11.ReadOnly = false;
-                MTB12.ReadOnly = false;
-                MTB13.ReadOnly = false;
-                MTB14.ReadOnly = false;
-                MTB15.ReadOnly = false;
-                MTB16.ReadOnly = false;
-                MTB17.ReadOnly = false;
-                MTB18.ReadOnly = false;
-                MTB19.ReadOnly = false;
-                MTB20.ReadOnly = false;
 
                 CBInfoCommand.Enabled = true;
             }
@@ -2669,22 +2649,21 @@ namespace ElexEdit
                 // The uint cast maps -1 to a large value that matches none of the branches below.
                 uint selectedindex = (uint)CBInfoCommand.SelectedIndex;       // Get the selected infocommand index
                 
-                // Command takes the text shown in the combo, including any suffix on the item. It
-                // is assigned before validation, so it stays changed on the data object even when
-                // the check below rejects it.
-                InfoCommandData.Command = CBInfoCommand.Text;
                 // On a modal dialog, setting DialogResult closes the form only after this handler
                 // returns. All the field writes below therefore happen before the caller sees OK.
-                if(Module1.StringIsValid(InfoCommandData.Command))
+                if(Module1.StringIsValid(CBInfoCommand.Text))
                     DialogResult = DialogResult.OK;
                 else
                 {
                     // On rejection, DialogResult is left unset, so the dialog stays open for
-                    // correction.
+                    // correction, and the data object is left unchanged.
                     params_message = new MessageForm("Error", "Invalid Command!");
                     params_message.ShowDialog();
+                    params_message.Dispose();
                     return;
                 }
+                // Command takes the text shown in the combo, including any suffix on the item.
+                InfoCommandData.Command = CBInfoCommand.Text;
 
 
                 // Each branch writes back the controls that the matching LoadGUIFromCommandData
@@ -3003,6 +2982,7 @@ namespace ElexEdit
                     // keys such as Tab.
                     MessageForm message = new MessageForm("Caution", "Current permissions: read only.\nPlease enable editmode.");
                     message.ShowDialog();
+                    message.Dispose();
                 }
             }
         }
@@ -3021,6 +3001,7 @@ namespace ElexEdit
 
                 if (TemplateSelection.DialogResult == DialogResult.OK)
                     MTB01.Text = TemplateSelection.GetGUID();
+                TemplateSelection.Dispose();
             }
             if (sender == MTB02)
             {
@@ -3029,6 +3010,7 @@ namespace ElexEdit
 
                 if (TemplateSelection.DialogResult == DialogResult.OK)
                     MTB02.Text = TemplateSelection.GetGUID();
+                TemplateSelection.Dispose();
             }
             if (sender == MTB03)
             {
@@ -3037,6 +3019,7 @@ namespace ElexEdit
 
                 if (TemplateSelection.DialogResult == DialogResult.OK)
                     MTB03.Text = TemplateSelection.GetGUID();
+                TemplateSelection.Dispose();
             }
             if (sender == MTB04)
             {
@@ -3045,6 +3028,7 @@ namespace ElexEdit
 
                 if (TemplateSelection.DialogResult == DialogResult.OK)
                     MTB04.Text = TemplateSelection.GetGUID();
+                TemplateSelection.Dispose();
             }
             if (sender == MTB05)
             {
@@ -3053,6 +3037,7 @@ namespace ElexEdit
 
                 if (TemplateSelection.DialogResult == DialogResult.OK)
                     MTB05.Text = TemplateSelection.GetGUID();
+                TemplateSelection.Dispose();
             }
             if (sender == MTB06)
             {
@@ -3061,6 +3046,7 @@ namespace ElexEdit
 
                 if (TemplateSelection.DialogResult == DialogResult.OK)
                     MTB06.Text = TemplateSelection.GetGUID();
+                TemplateSelection.Dispose();
             }
             if (sender == MTB07)
             {
@@ -3069,6 +3055,7 @@ namespace ElexEdit
 
                 if (TemplateSelection.DialogResult == DialogResult.OK)
                     MTB07.Text = TemplateSelection.GetGUID();
+                TemplateSelection.Dispose();
             }
             if (sender == MTB08)
             {
@@ -3077,6 +3064,7 @@ namespace ElexEdit
 
                 if (TemplateSelection.DialogResult == DialogResult.OK)
                     MTB08.Text = TemplateSelection.GetGUID();
+                TemplateSelection.Dispose();
             }
             if (sender == MTB09)
             {
@@ -3085,6 +3073,7 @@ namespace ElexEdit
 
                 if (TemplateSelection.DialogResult == DialogResult.OK)
                     MTB09.Text = TemplateSelection.GetGUID();
+                TemplateSelection.Dispose();
             }
         }
         #endregion

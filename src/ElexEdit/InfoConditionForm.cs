@@ -1742,11 +1742,8 @@ namespace ElexEdit
 
             {
                 int itmindx = CBInfoCondition.SelectedIndex;
-                // The condition name is taken from the combo text, not from the index. The switch
-                // below still uses the index, so the two are assumed to refer to the same entry.
-                InfoConditionData.Condition = CBInfoCondition.Text;
 
-            	if (Module1.StringIsValid(InfoConditionData.Condition))
+            	if (Module1.StringIsValid(CBInfoCondition.Text))
             	{
                     // DialogResult is set before the fields are written. The form only closes
                     // after this handler returns, so every assignment below still completes first.
@@ -1756,10 +1753,14 @@ namespace ElexEdit
             	{
                     formatfailmes = new MessageForm("Error", "Invalid Condition!" );
                     formatfailmes.ShowDialog();
-                    // If validation fails, the dialog stays open with DialogResult unchanged. The
-                    // record's Condition has already been overwritten at this point.
+                    formatfailmes.Dispose();
+                    // If validation fails, the dialog stays open with DialogResult unchanged, and
+                    // the record is left as it was.
                     return;
             	}
+                // The condition name is taken from the combo text, not from the index. The switch
+                // below still uses the index, so the two are assumed to refer to the same entry.
+                InfoConditionData.Condition = CBInfoCondition.Text;
 
                 switch (itmindx - 1)
                 {
@@ -1916,6 +1917,7 @@ namespace ElexEdit
                     // Every other key in Show mode opens this modal warning, including keys with
                     // no editing effect such as Tab or the arrow keys.
                     editmodewarn.ShowDialog();
+                    editmodewarn.Dispose();
                 }
             }
         }
@@ -1937,6 +1939,7 @@ namespace ElexEdit
                     // the old value.
                     MTB01.Text = templatebox.GetGUID();
                 }
+                templatebox.Dispose();
             }
 
             else if (sender == MTB02)
@@ -1947,6 +1950,7 @@ namespace ElexEdit
                 {
                     MTB02.Text = templatebox.GetGUID();
                 }
+                templatebox.Dispose();
             }
 
             else if (sender == MTB03)
@@ -1957,6 +1961,7 @@ namespace ElexEdit
                 {
                     MTB03.Text = templatebox.GetGUID();
                 }
+                templatebox.Dispose();
             }
 
             else if (sender == MTB04)
@@ -1967,6 +1972,7 @@ namespace ElexEdit
                 {
                     MTB04.Text = templatebox.GetGUID();
                 }
+                templatebox.Dispose();
             }
 
             else if (sender == MTB05)
@@ -1977,6 +1983,7 @@ namespace ElexEdit
                 {
                     MTB05.Text = templatebox.GetGUID();
                 }
+                templatebox.Dispose();
             }
         }
     }

@@ -653,6 +653,7 @@ namespace ElexEdit
 				{
 					MessageForm nopeForm = new MessageForm("Error", "Invalid Perk!");
 					nopeForm.ShowDialog();
+					nopeForm.Dispose();
 					// Returning with DialogResult unset keeps the dialog open and leaves
 					// InfoPerkData unchanged.
 					return;
@@ -703,6 +704,7 @@ namespace ElexEdit
 			{
 				MessageForm tmp = new MessageForm("Caution", "Current permissions: read only.\nPlease enable editmode.");
 				tmp.ShowDialog();
+				tmp.Dispose();
 				return;
 			}
 			else

@@ -57,19 +57,21 @@ namespace ElexEdit
 		            {
 		            	message = new MessageForm("Caution", "Current permissions: read only.\nPlease enable editmode.");
 		            	message.ShowDialog();
+		            	message.Dispose();
 		            }
 	            }      
 	            
 	            // Shift combinations also warn in read-only mode, while Ctrl+S closes the dialog
-	            // whether or not the data is read-only.
+	            // with OK, as the OK button does, whether or not the data is read-only.
 	            if(key == Keys.Shift && IsReadOnly)
 	            {
 	            	message = new MessageForm("Caution", "Current permissions: read only.\nPlease enable editmode.");
 		            message.ShowDialog();
+		            message.Dispose();
 	            }
 	            else if(key == Keys.Control && code == Keys.S)
 	            {
-	            	DialogResult message_box_ret = DialogResult;
+	            	DialogResult = DialogResult.OK;
 	            	Close();
 	            }
 	            

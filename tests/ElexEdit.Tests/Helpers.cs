@@ -56,7 +56,7 @@ namespace ElexEdit.Tests
 
         internal static void Call(object owner, string method, params object[] args)
         {
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(owner, args);
         }
 
         internal static T Find<T>(Form form, string name) where T : Control

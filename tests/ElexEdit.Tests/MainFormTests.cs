@@ -80,6 +80,18 @@ namespace ElexEdit.Tests
             Assert.Equal("True", command.Value1);
             Assert.True(command.UseValues);
 
+            // A rejected name is not kept once the dialog is cancelled.
+            commands.SelectedIndex = 0;
+            UI.Answer<InfoCommandForm>(dialog =>
+            {
+                UI.Find<ComboBox>(dialog, "CBInfoCommand").Text = " ";
+                UI.Answer<MessageForm>(message => UI.Click(message, "BNOK"));
+                UI.Call(dialog, "InfoCommand_OnKeyDown", null, new KeyEventArgs(Keys.Control | Keys.S));
+                UI.Click(dialog, "BNCancel");
+            });
+            UI.Click(form, "BNCommandOpen");
+            Assert.Equal("CreateItem", command.Command);
+
             commands.SelectedIndex = 1;
             UI.Answer<UserDialog>(dialog => UI.Click(dialog, "BNNo"));
             UI.Click(form, "BNCommandDelete");

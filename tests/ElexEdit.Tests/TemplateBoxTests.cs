@@ -13,8 +13,10 @@ namespace ElexEdit.Tests
             string path = Data.WriteInfoStream();
             MainForm form = UI.OpenMainForm(path, true);
             UI.Field<ListBox>(form, "LBCommands").SelectedIndex = 0;
+            string picked = null;
             UI.Answer<InfoCommandForm>(dialog =>
             {
+                MaskedTextBox item = UI.Find<MaskedTextBox>(dialog, "MTB02");
                 UI.Answer<TemplateBox>(picker =>
                 {
                     Assert.Equal("It_Sword_Rusty", picker.GetName());
@@ -23,13 +25,23 @@ namespace ElexEdit.Tests
                     UI.Field<ContextMenuStrip>(picker, "Suggestions").Items[0].PerformClick();
                     UI.Click(picker, "BNOK");
                 });
-                UI.Call(dialog, "Template_OnClick", UI.Find<MaskedTextBox>(dialog, "MTB02"), null);
+                UI.Call(dialog, "Template_OnClick", item, null);
+                picked = item.Text;
+
+                // Ctrl+S closes the picker with OK, as the OK button does.
+                UI.Answer<TemplateBox>(picker =>
+                {
+                    UI.Find<MaskedTextBox>(picker, "MTB02").Text = Data.Great;
+                    UI.Call(picker, "OnKeyDown", null, new KeyEventArgs(Keys.Control | Keys.S));
+                });
+                UI.Call(dialog, "Template_OnClick", item, null);
                 UI.Click(dialog, "BNSave");
             });
             UI.Click(form, "BNCommandOpen");
-            Assert.Equal(Data.Potion, Module1.Infos[0].InfoCommands[0].ID1);
+            Assert.Equal(Data.Potion, picked);
+            Assert.Equal(Data.Great, Module1.Infos[0].InfoCommands[0].ID1);
             UI.Menu(form, "MenuSave");
-            Assert.Contains(Data.Potion, File.ReadAllText(path));
+            Assert.Contains(Data.Great, File.ReadAllText(path));
             form.Close();
         }
 
