@@ -125,427 +125,404 @@ internal class Module1
 		buffer[length] = 0;
 	}
 
-	internal unsafe static void ReleaseBack(InfoCommandBack* e, Stream* stream)
+	internal unsafe static void ReleaseBack(InfoCommandBack* command, Stream* stream)
 	{
 	}
 
-	internal unsafe static void ReleaseEnd(InfoCommandEnd* e, Stream* stream)
+	internal unsafe static void ReleaseEnd(InfoCommandEnd* command, Stream* stream)
 	{
 	}
 
-	internal static ushort SelectCommandIndex(string @string)
+	internal static ushort SelectCommandIndex(string name)
 	{
-		ushort _ = default(ushort);
+		ushort code = 0;
 		// Codes are not contiguous: 12, 13, 18 to 22 and others have no name here. Comparison is
 		// ordinal and case-sensitive. An unknown or null name falls through to 0, the same code as
 		// AddCrewMember.
-		if (@string == "AddCrewMember")
+		if (name == "AddCrewMember")
 		{
-			_ = 0;
+			code = 0;
 		}
-		else if (@string == "AddInfoSystemEndScript")
+		else if (name == "AddInfoSystemEndScript")
 		{
-			_ = 1;
+			code = 1;
 		}
-		else if (@string == "AddLogText")
+		else if (name == "AddLogText")
 		{
-			_ = 2;
+			code = 2;
 		}
-		else if (@string == "AddQuestActor")
+		else if (name == "AddQuestActor")
 		{
-			_ = 3;
+			code = 3;
 		}
-		else if (@string == "Attack")
+		else if (name == "Attack")
 		{
-			_ = 4;
+			code = 4;
 		}
-		else if (@string == "Back")
+		else if (name == "Back")
 		{
-			_ = 5;
+			code = 5;
 		}
-		else if (@string == "ClearGameEvent")
+		else if (name == "ClearGameEvent")
 		{
-			_ = 6;
+			code = 6;
 		}
-		else if (@string == "CloseQuest")
+		else if (name == "CloseQuest")
 		{
-			_ = 7;
+			code = 7;
 		}
-		else if (@string == "CreateItem")
+		else if (name == "CreateItem")
 		{
-			_ = 8;
+			code = 8;
 		}
-		else if (@string == "Description")
+		else if (name == "Description")
 		{
-			_ = 9;
+			code = 9;
 		}
-		else if (@string == "DestroyItem")
+		else if (name == "DestroyItem")
 		{
-			_ = 10;
+			code = 10;
 		}
-		else if (@string == "End")
+		else if (name == "End")
 		{
-			_ = 11;
+			code = 11;
 		}
-		else if (@string == "Give")
+		else if (name == "Give")
 		{
-			_ = 14;
+			code = 14;
 		}
-		else if (@string == "GiveXP")
+		else if (name == "GiveXP")
 		{
-			_ = 15;
+			code = 15;
 		}
-		else if (@string == "InfoWait")
+		else if (name == "InfoWait")
 		{
-			_ = 16;
+			code = 16;
 		}
-		else if (@string == "KillNPC")
+		else if (name == "KillNPC")
 		{
-			_ = 17;
+			code = 17;
 		}
-		else if (@string == "PlayJingle")
+		else if (name == "PlayJingle")
 		{
-			_ = 23;
+			code = 23;
 		}
-		else if (@string == "RemoveCrewMember")
+		else if (name == "RemoveCrewMember")
 		{
-			_ = 24;
+			code = 24;
 		}
-		else if (@string == "RemoveQuestActor")
+		else if (name == "RemoveQuestActor")
 		{
-			_ = 26;
+			code = 26;
 		}
-		else if (@string == "RunAIScript")
+		else if (name == "RunAIScript")
 		{
-			_ = 27;
+			code = 27;
 		}
-		else if (@string == "RunQuest")
+		else if (name == "RunQuest")
 		{
-			_ = 29;
+			code = 29;
 		}
-		else if (@string == "RunScript")
+		else if (name == "RunScript")
 		{
-			_ = 30;
+			code = 30;
 		}
-		else if (@string == "Say")
+		else if (name == "Say")
 		{
-			_ = 31;
+			code = 31;
 		}
-		else if (@string == "SayConfirm")
+		else if (name == "SayConfirm")
 		{
-			_ = 32;
+			code = 32;
 		}
-		else if (@string == "SaySVM")
+		else if (name == "SaySVM")
 		{
-			_ = 35;
+			code = 35;
 		}
-		else if (@string == "SetGameEvent")
+		else if (name == "SetGameEvent")
 		{
-			_ = 37;
+			code = 37;
 		}
-		else if (@string == "SetPartyEnabled")
+		else if (name == "SetPartyEnabled")
 		{
-			_ = 39;
+			code = 39;
 		}
-		else if (@string == "SetRoutine")
+		else if (name == "SetRoutine")
 		{
-			_ = 40;
+			code = 40;
 		}
-		else if (@string == "SetSectorStatus")
+		else if (name == "SetSectorStatus")
 		{
-			_ = 41;
+			code = 41;
 		}
-		else if (@string == "SetTeachEnabled")
+		else if (name == "SetTeachEnabled")
 		{
-			_ = 42;
+			code = 42;
 		}
-		else if (@string == "SetTradeEnabled")
+		else if (name == "SetTradeEnabled")
 		{
-			_ = 43;
+			code = 43;
 		}
-		else if (@string == "Sleep")
+		else if (name == "Sleep")
 		{
-			_ = 46;
+			code = 46;
 		}
-		else if (@string == "StartEffect")
+		else if (name == "StartEffect")
 		{
-			_ = 47;
+			code = 47;
 		}
-		else if (@string == "StartFixCamera")
+		else if (name == "StartFixCamera")
 		{
-			_ = 48;
+			code = 48;
 		}
-		else if (@string == "StopFixCamera")
+		else if (name == "StopFixCamera")
 		{
-			_ = 50;
+			code = 50;
 		}
-		else if (@string == "SucceedQuest")
+		else if (name == "SucceedQuest")
 		{
-			_ = 51;
+			code = 51;
 		}
-		else if (@string == "SwitchCase")
+		else if (name == "SwitchCase")
 		{
-			_ = 52;
+			code = 52;
 		}
-		else if (@string == "SwitchDefault")
+		else if (name == "SwitchDefault")
 		{
-			_ = 53;
+			code = 53;
 		}
-		else if (@string == "SwitchEnd")
+		else if (name == "SwitchEnd")
 		{
-			_ = 54;
+			code = 54;
 		}
-		return _;
+		return code;
 	}
 
-	internal unsafe static ElexTemplateCache* GetTemplateCacheAt(TemplateCacheArray* e, uint index)
+	internal unsafe static ElexTemplateCache* GetTemplateCacheAt(TemplateCacheArray* array, uint index)
 	{
-		// The first 8 bytes at e hold the base address of a packed run of 144-byte entries. Index
+		// The first 8 bytes at array hold the base address of a packed run of 144-byte entries. Index
 		// 3 gives base + 432. index is widened to ulong before multiplying, so large indices don't
 		// wrap at 32 bits. No bounds check is made, so callers must keep index below the entry
 		// count.
-		ElexTemplateCache* _ = (ElexTemplateCache*)(*(long*)e + (long)(index * 144uL));
-		return _;
+		return (ElexTemplateCache*)(*(long*)array + (long)(index * 144uL));
 	}
 
-	internal unsafe static ElexTemplateCache* GetTemplateCacheAtAlt(ByteBlock24C* e, uint index)
+	internal unsafe static ElexTemplateCache* GetTemplateCacheAtAlt(ByteBlock24C* array, uint index)
 	{
-		ElexTemplateCache* _ = (ElexTemplateCache*)(*(long*)e + (long)(index * 144uL));
-		return _;
+		return (ElexTemplateCache*)(*(long*)array + (long)(index * 144uL));
 	}
 
-	internal unsafe static void ReleaseStopFixCamera(InfoCommandStopFixCamera* e, Stream* stream)
+	internal unsafe static void ReleaseStopFixCamera(InfoCommandStopFixCamera* command, Stream* stream)
 	{
 	}
 
-	internal unsafe static void ReleaseSwitchDefault(InfoCommandSwitchDefault* e, Stream* stream)
+	internal unsafe static void ReleaseSwitchDefault(InfoCommandSwitchDefault* command, Stream* stream)
 	{
 	}
 
-	internal unsafe static void ReleaseSwitchEnd(InfoCommandSwitchEnd* e, Stream* stream)
+	internal unsafe static void ReleaseSwitchEnd(InfoCommandSwitchEnd* command, Stream* stream)
 	{
 	}
 
-	internal static ushort SelectConditionIndex(string @string)
+	internal static ushort SelectConditionIndex(string name)
 	{
-		ushort _ = default(ushort);
+		ushort code = 0;
 		// Unknown or null names return 0, which cannot be told apart from CanTeachSkill.
-		if (@string == "CanTeachSkill")
+		if (name == "CanTeachSkill")
 		{
-			_ = 0;
+			code = 0;
 		}
-		else if (@string == "GameVariable")
+		else if (name == "GameVariable")
 		{
-			_ = 1;
+			code = 1;
 		}
-		else if (@string == "ItemAmount")
+		else if (name == "ItemAmount")
 		{
-			_ = 2;
+			code = 2;
 		}
-		else if (@string == "LastExecutionTimestamp")
+		else if (name == "LastExecutionTimestamp")
 		{
-			_ = 3;
+			code = 3;
 		}
-		else if (@string == "NPCAreaStatus")
+		else if (name == "NPCAreaStatus")
 		{
-			_ = 4;
+			code = 4;
 		}
-		else if (@string == "NPCCrewMember")
+		else if (name == "NPCCrewMember")
 		{
-			_ = 5;
+			code = 5;
 		}
-		else if (@string == "NPCRoutineStatus")
+		else if (name == "NPCRoutineStatus")
 		{
-			_ = 6;
+			code = 6;
 		}
-		else if (@string == "NPCStatus")
+		else if (name == "NPCStatus")
 		{
-			_ = 7;
+			code = 7;
 		}
-		else if (@string == "OwnerInArea")
+		else if (name == "OwnerInArea")
 		{
-			_ = 8;
+			code = 8;
 		}
-		else if (@string == "OwnerNearEntity")
+		else if (name == "OwnerNearEntity")
 		{
-			_ = 9;
+			code = 9;
 		}
-		else if (@string == "PlayerKnows")
+		else if (name == "PlayerKnows")
 		{
-			_ = 10;
+			code = 10;
 		}
-		else if (@string == "PlayerNotKnows")
+		else if (name == "PlayerNotKnows")
 		{
-			_ = 11;
+			code = 11;
 		}
-		else if (@string == "QuestStatus")
+		else if (name == "QuestStatus")
 		{
-			_ = 12;
+			code = 12;
 		}
-		else if (@string == "Script")
+		else if (name == "Script")
 		{
-			_ = 13;
+			code = 13;
 		}
-		else if (@string == "SkillValue")
+		else if (name == "SkillValue")
 		{
-			_ = 14;
+			code = 14;
 		}
-		else if (@string == "TeachEnabled")
+		else if (name == "TeachEnabled")
 		{
-			_ = 15;
+			code = 15;
 		}
-		return _;
+		return code;
 	}
 
-	internal unsafe static InfoRequiredPerk* GetRequiredPerkAt(RequiredPerkArray* e, uint index)
+	internal unsafe static InfoRequiredPerk* GetRequiredPerkAt(RequiredPerkArray* array, uint index)
 	{
-		InfoRequiredPerk* _ = (InfoRequiredPerk*)(*(long*)e + (long)(index * 64uL));
-		return _;
+		return (InfoRequiredPerk*)(*(long*)array + (long)(index * 64uL));
 	}
 
 	/// <summary>
 	/// Entries are 1152 bytes apart, so index 2 is at base + 2304. The caller keeps index in range.
 	/// </summary>
-	internal unsafe static InfoCommand* GetCommandAt(CommandArray* e, uint index)
+	internal unsafe static InfoCommand* GetCommandAt(CommandArray* array, uint index)
 	{
-		InfoCommand* _ = (InfoCommand*)(*(long*)e + (long)(index * 1152uL));
-		return _;
+		return (InfoCommand*)(*(long*)array + (long)(index * 1152uL));
 	}
 
-	internal unsafe static InfoCondition* GetConditionAt(ConditionArray* e, uint index)
+	internal unsafe static InfoCondition* GetConditionAt(ConditionArray* array, uint index)
 	{
 		// Entries are 400 bytes apart. Index 1 is at base + 400.
-		InfoCondition* _ = (InfoCondition*)(*(long*)e + (long)(index * 400uL));
-		return _;
+		return (InfoCondition*)(*(long*)array + (long)(index * 400uL));
 	}
 
-	internal unsafe static ElexInfo* GetElexInfoAt(ElexInfoArray* e, uint index)
+	internal unsafe static ElexInfo* GetElexInfoAt(ElexInfoArray* array, uint index)
 	{
 		// Entries are 848 bytes apart, so index 2 is at base + 1696.
-		ElexInfo* _ = (ElexInfo*)(*(long*)e + (long)(index * 848uL));
-		return _;
+		return (ElexInfo*)(*(long*)array + (long)(index * 848uL));
 	}
 
-	internal unsafe static InfoRequiredPerk* GetRequiredPerkAtAlt(ByteBlock24F* e, uint index)
+	internal unsafe static InfoRequiredPerk* GetRequiredPerkAtAlt(ByteBlock24F* array, uint index)
 	{
-		InfoRequiredPerk* _ = (InfoRequiredPerk*)(*(long*)e + (long)(index * 64uL));
-		return _;
+		return (InfoRequiredPerk*)(*(long*)array + (long)(index * 64uL));
 	}
 
-	internal unsafe static InfoCommand* GetCommandAtAlt(ByteBlock24D* e, uint index)
+	internal unsafe static InfoCommand* GetCommandAtAlt(ByteBlock24D* array, uint index)
 	{
-		InfoCommand* _ = (InfoCommand*)(*(long*)e + (long)(index * 1152uL));
-		return _;
+		return (InfoCommand*)(*(long*)array + (long)(index * 1152uL));
 	}
 
-	internal unsafe static InfoCondition* GetConditionAtAlt(ByteBlock24E* e, uint index)
+	internal unsafe static InfoCondition* GetConditionAtAlt(ByteBlock24E* array, uint index)
 	{
-		InfoCondition* _ = (InfoCondition*)(*(long*)e + (long)(index * 400uL));
-		return _;
+		return (InfoCondition*)(*(long*)array + (long)(index * 400uL));
 	}
 
 	/// <summary>
 	/// Same layout and stride as GetElexInfoAt, read through a different header type.
 	/// </summary>
-	internal unsafe static ElexInfo* GetElexInfoAtAlt(ByteBlock24A* e, uint index)
+	internal unsafe static ElexInfo* GetElexInfoAtAlt(ByteBlock24A* array, uint index)
 	{
-		ElexInfo* _ = (ElexInfo*)(*(long*)e + (long)(index * 848uL));
-		return _;
+		return (ElexInfo*)(*(long*)array + (long)(index * 848uL));
 	}
 
 	[STAThread]
 	internal static void Main(string[] args)
 	{
-		MainForm mainForm = null;
 		// Visual styles and text rendering must be set before the first form is created, which
 		// here is MainForm.
 		System.Windows.Forms.Application.EnableVisualStyles();
 		System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
-		MainForm mainForm2 = new MainForm(args);
-		int num = 0;
+		MainForm mainForm = new MainForm(args);
 		try
 		{
-			mainForm = mainForm2;
 			System.Windows.Forms.Application.Run(mainForm);
-			num = 1;
 		}
 		finally
 		{
-			// num stays 0 only if Run throws. The form is then disposed here and the exception
-			// continues. On a normal exit it is disposed once, after the try.
-			if (num == 0)
-			{
-				((IDisposable)mainForm).Dispose();
-			}
+			// Disposed once, whether Run returns or throws.
+			mainForm.Dispose();
 		}
-		((IDisposable)mainForm).Dispose();
 	}
 
-	internal unsafe static ElexInfoCache* GetInfoCacheAt(InfoCacheArray* e, uint index)
+	internal unsafe static ElexInfoCache* GetInfoCacheAt(InfoCacheArray* array, uint index)
 	{
-		ElexInfoCache* _ = (ElexInfoCache*)(*(long*)e + (long)(index * 144uL));
-		return _;
+		return (ElexInfoCache*)(*(long*)array + (long)(index * 144uL));
 	}
 
-	internal unsafe static ElexInfoCache* GetInfoCacheAtAlt(ByteBlock24B* e, uint index)
+	internal unsafe static ElexInfoCache* GetInfoCacheAtAlt(ByteBlock24B* array, uint index)
 	{
-		ElexInfoCache* _ = (ElexInfoCache*)(*(long*)e + (long)(index * 144uL));
-		return _;
+		return (ElexInfoCache*)(*(long*)array + (long)(index * 144uL));
 	}
 
-	internal unsafe static Char48* GetCharBufferAt(CharArray* e, uint index)
+	internal unsafe static Char48* GetCharBufferAt(CharArray* array, uint index)
 	{
 		// Fixed 48-byte character buffers. Index 5 is at base + 240.
-		Char48* _ = (Char48*)(*(long*)e + (long)(index * 48uL));
-		return _;
+		return (Char48*)(*(long*)array + (long)(index * 48uL));
 	}
 
-	internal unsafe static Char48* GetCharBufferAtAlt(ByteBlock24G* e, uint index)
+	internal unsafe static Char48* GetCharBufferAtAlt(ByteBlock24G* array, uint index)
 	{
-		Char48* _ = (Char48*)(*(long*)e + (long)(index * 48uL));
-		return _;
+		return (Char48*)(*(long*)array + (long)(index * 48uL));
 	}
 
 	/// <summary>
 	/// Marshalled as a one-byte bool for native callers.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool StringIsValid(string sstring)
+	internal static bool StringIsValid(string text)
 	{
-		bool _;
+		bool valid;
 		// Returns false for null, empty or whitespace-only text, and true otherwise. The later
 		// tests also cover the earlier ones, so the order does not change the result.
-		if (sstring == null || sstring.Length == 0)
+		if (text == null || text.Length == 0)
 		{
-			_ = false;
+			valid = false;
 		}
-		else if (string.IsNullOrEmpty(sstring))
+		else if (string.IsNullOrEmpty(text))
 		{
-			_ = false;
+			valid = false;
 		}
-		else if (string.IsNullOrWhiteSpace(sstring))
+		else if (string.IsNullOrWhiteSpace(text))
 		{
-			_ = false;
+			valid = false;
 		}
 		else
 		{
-			_ = true;
+			valid = true;
 		}
-		return _;
+		return valid;
 	}
 
 	internal static int MinInt(int first, int second)
 	{
-		int _;
+		int min;
 		// When the values are equal, second is returned.
 		if (first < second)
 		{
-			_ = first;
+			min = first;
 		}
 		else
 		{
-			_ = second;
+			min = second;
 		}
-		return _;
+		return min;
 	}
 }
