@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	/// <summary>
 	/// Serializable with the protected constructor so the exception can cross app domain

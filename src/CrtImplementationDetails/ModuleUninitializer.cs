@@ -7,7 +7,7 @@ using System.Security;
 using System.Security.Permissions;
 using System.Threading;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	/// <summary>
 	/// Keeps handlers on a stack, so on unload they run newest first.
@@ -21,14 +21,14 @@ namespace b
 		[SecuritySafeCritical]
 		internal void AddHandler(EventHandler handler)
 		{
-			bool flag = false;
+			bool lockTaken = false;
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 				RuntimeHelpers.PrepareConstrainedRegions();
-				// Enter with the flag records whether the lock was really taken, so the finally
-				// block releases it only then.
-				Monitor.Enter(@lock, ref flag);
+				// lockTaken records whether the lock was really taken, so the finally block
+				// releases it only then.
+				Monitor.Enter(@lock, ref lockTaken);
 				// Prepares the handler now so it can run inside the constrained region during
 				// unload.
 				RuntimeHelpers.PrepareDelegate(handler);
@@ -36,7 +36,7 @@ namespace b
 			}
 			finally
 			{
-                if (flag) Monitor.Exit(@lock);
+                if (lockTaken) Monitor.Exit(@lock);
 			}
 
 		}
@@ -53,43 +53,30 @@ namespace b
 		{
             // The same handler is hooked to both events, so pushed handlers run at process exit as
             // well as domain unload.
-            EventHandler eventHandler = SingletonDomainUnload;
-            AppDomain.CurrentDomain.DomainUnload += eventHandler;
-            AppDomain.CurrentDomain.ProcessExit += eventHandler;
+            AppDomain.CurrentDomain.DomainUnload += SingletonDomainUnload;
+            AppDomain.CurrentDomain.ProcessExit += SingletonDomainUnload;
 		}
 
 		[SecurityCritical]
 		[PrePrepareMethod]
 		private void SingletonDomainUnload(object source, EventArgs arguments)
 		{
-			bool flag = false;
+			bool lockTaken = false;
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 				RuntimeHelpers.PrepareConstrainedRegions();
-				Monitor.Enter(@lock, ref flag);
+				Monitor.Enter(@lock, ref lockTaken);
 					// Holds the lock for the whole run, so handlers added meanwhile wait until it
 					// ends.
-					IEnumerator enumerator = GetEnumerator();
-					try
+					foreach (EventHandler handler in this)
 					{
-						while (enumerator.MoveNext())
-						{
-							((EventHandler)enumerator.Current).Invoke(source, arguments);
-						}
-					}
-					finally
-					{
-						IDisposable disposable = enumerator as IDisposable;
-						if (disposable != null)
-						{
-							disposable.Dispose();
-						}
+						handler(source, arguments);
 					}
 			}
 			finally
 			{
-                if(flag)
+                if(lockTaken)
                 Monitor.Exit(@lock);
 			}
 		}
