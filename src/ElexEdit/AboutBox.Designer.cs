@@ -40,15 +40,7 @@ namespace ElexEdit
 		{
 			if (components != null)
 			{
-				IDisposable iDisposable;
-				checked
-				{
-					iDisposable = components;
-				}
-				if (iDisposable != null)
-				{
-					iDisposable.Dispose();
-				}
+				components.Dispose();
 			}
 		}
 

@@ -2964,9 +2964,9 @@ namespace ElexEdit
             // keys arrive here before the focused control.
             if (key != System.Windows.Forms.Keys.ControlKey && key != System.Windows.Forms.Keys.Menu) // if last key was not ctrl or alt
             {
-                // Escape with no modifiers cancels. mod compares to 0 so that Shift+Escape and
-                // similar combinations are not treated as cancel.
-                if (key == System.Windows.Forms.Keys.Escape && mod == 0) // escape
+                // Escape with no modifiers cancels, so that Shift+Escape and similar combinations
+                // are not treated as cancel.
+                if (key == System.Windows.Forms.Keys.Escape && mod == System.Windows.Forms.Keys.None) // escape
                 {
                     BNCancel_Click(sender, e);
                 }

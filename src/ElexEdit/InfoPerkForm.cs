@@ -702,9 +702,9 @@ namespace ElexEdit
 			// Give error message whenever editing is disallowed
 			else if (this.InfoPerkEditMode == InfoPerkEditMode.No_edit)
 			{
-				MessageForm tmp = new MessageForm("Caution", "Current permissions: read only.\nPlease enable editmode.");
-				tmp.ShowDialog();
-				tmp.Dispose();
+				MessageForm message = new MessageForm("Caution", "Current permissions: read only.\nPlease enable editmode.");
+				message.ShowDialog();
+				message.Dispose();
 				return;
 			}
 			else

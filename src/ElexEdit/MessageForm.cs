@@ -17,8 +17,8 @@ namespace ElexEdit
 		/// </summary>
 		public MessageForm(String title, String message){
 			InitializeComponent();
-			this.Text = (String)title;
-			LabelMessage.Text = (String)message;
+			this.Text = title;
+			LabelMessage.Text = message;
 		}
 		
 		

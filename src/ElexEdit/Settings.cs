@@ -55,14 +55,14 @@ namespace ElexEdit
 			}
 		}
 
-		public static unsafe void GetPath_Elexresman(sbyte* A_0, int A_1)
+		public static unsafe void GetPath_Elexresman(sbyte* buffer, int size)
 		{
-			Module1.SystemString(A_0, path_elexresman, A_1);
+			Module1.SystemString(buffer, path_elexresman, size);
 		}
 
-		public static unsafe void GetExe_Showhelp(sbyte* A_0, int A_1)
+		public static unsafe void GetExe_Showhelp(sbyte* buffer, int size)
 		{
-			Module1.SystemString(A_0, exe_showhelp, A_1);
+			Module1.SystemString(buffer, exe_showhelp, size);
 		}
 	}
 }

@@ -199,7 +199,7 @@ namespace ElexEdit
             {
                 // KeyPreview is set on the form, so Escape reaches here even while a text box has
                 // focus.
-                case 0 : switch(key) // no modifier
+                case Keys.None : switch(key) // no modifier
                                 {
                                     case Keys.Escape : BNCancel_Click(sender, e); break;
                                 }

@@ -15,20 +15,17 @@ namespace ElexEdit
 		/// </summary>
 		public string GetGUID()
 		{
-			string ret = MTB02.Text;
-			return ret;
+			return MTB02.Text;
 		}
 		
 		public string GetName()
 		{
-			string ret = MTB01.Text;
-			return ret;
+			return MTB01.Text;
 		}
 
 		private void OnLoad(Object sender, EventArgs e)
 		{
-			ToolTip CustomToolTip = null;
-			CustomToolTip = new ToolTip();
+			ToolTip CustomToolTip = new ToolTip();
 			CustomToolTip.SetToolTip(BN_Enter, "Press return to get suggestions");
 		}
 		
@@ -42,15 +39,12 @@ namespace ElexEdit
 	            Keys key = e.Modifiers;
 	            MessageForm message = null;
 	            
-	            message = null;	            
-	            
 	            // With no modifier, Escape closes the dialog; in read-only mode any other key
 	            // shows the warning instead.
 	            if(key == Keys.None)
 	            {	            	
 		            if(code == Keys.Escape)
 		            {
-		            	DialogResult message_box_ret = DialogResult;		            	
 		            	Close();
 		            }
 		            else if(IsReadOnly)
